@@ -25,6 +25,9 @@ namespace Solredex.CC.ChatModel.Example
         /// </summary>
         private static readonly string[] ImageSuffixes = { "png", "jpg", "jpeg", "gif", "bmp" };
 
+        /// <summary>
+        /// Keeps the chat text, then sends each file named after it
+        /// </summary>
         public static int Main(string[] args)
         {
             if (args.Length < 2)
