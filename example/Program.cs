@@ -41,8 +41,8 @@ namespace Solredex.CC.ChatModel.Example
             message.Account = Environment.UserName;
             message.Message = Encoding.UTF8.GetBytes(args[0]);
             message.SendTime = DateTime.Now;
-            Console.WriteLine("message {0} from {1} at {2:yyyy-MM-dd HH:mm:ss}: {3}", message.ID, message.Account,
-                message.SendTime, Encoding.UTF8.GetString(message.Message));
+            Console.WriteLine("message {0} from {1} at {2:yyyy-MM-dd HH:mm:ss}: {3}", message.ID,
+                message.Account, message.SendTime, Encoding.UTF8.GetString(message.Message));
 
             IPEndPoint sender = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 9000);
             for (int i = 1; i < args.Length; i++)
