@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
-using Solredex.CC.ChatModel;
 
 namespace Solredex.CC.ChatModel.Example
 {

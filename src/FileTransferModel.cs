@@ -1,5 +1,4 @@
 using System;
-using Solredex.CC.ChatModel;
 using Solredex.CC.MainModel;
 using System.Net;
 

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Net;
 using System.Runtime.Serialization.Formatters.Binary;
-using Solredex.CC.ChatModel;
 using Xunit;
 
 namespace Solredex.CC.ChatModel.Tests
