@@ -28,8 +28,7 @@ namespace Solredex.CC.ChatModel
         private DateTime m_SendTime;
 
         /// <summary>
-        /// Kept as named; the class only stores and returns this count and never changes it on its
-        /// own.
+        /// The class only stores and returns this count and never changes it on its own.
         /// </summary>
         private int sunCount;
         #endregion
